@@ -116,7 +116,7 @@ public class ButtonsCode : MonoBehaviour {
 	public void Main(){
 
 		AudioSource.PlayClipAtPoint (Click, transform.position);
-		PlayerPrefs.SetInt ("Restart",0);
+		PlayerPrefs.SetInt ("Restart1",0);
 
 	}
 

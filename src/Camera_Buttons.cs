@@ -10,6 +10,12 @@ public class Camera_Buttons : MonoBehaviour {
 	public GameObject Bus;
 	bool Check;
 
+	void Start () {
+
+		Check = true;
+
+	}
+
 	// Update is called once per frame
 	void Update () {
 
