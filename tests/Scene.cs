@@ -22,5 +22,7 @@ public abstract class Scene
 
     protected static int Shown(GameObject[] objects) => Array.FindIndex(objects, o => o.activeSelf);
 
+    protected static GameObject Field(object target, string name) => (GameObject)target.GetType().GetField(name).GetValue(target);
+
     protected static void Press(object target, string method) => target.GetType().GetMethod(method).Invoke(target, null);
 }
