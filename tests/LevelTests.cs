@@ -11,7 +11,7 @@ public class LevelTests : Scene
     {
         PlayerPrefs.SetInt("Car3", 1);
         PlayerPrefs.SetInt("Car4", 1);
-        var car = Host.Place<CarSelectionPlayerPref>(c => c.Tyres.ToList().ForEach(t => Hidden(t)));
+        var car = Host.Place<CarSelectionPlayerPref>(c => HideAll(c.Tyres));
         var army = Host.Place<Bus_Array>();
         Host.Frame();
         foreach (var set in new[] { car.BUS, car.D, car.Drivers, car.Bus_Lights, car.Bus_DummyArmy, army.Bus_DummyArmy })
@@ -105,9 +105,9 @@ public class LevelTests : Scene
     [Fact]
     public void RandomLevelsShowOneAndLevel15PlacesTheBus()
     {
-        var random = Host.Place<LevelSelectionRandomly>(l => l.Levels.ToList().ForEach(o => Hidden(o)), 9);
-        var stars = Host.Place<CheckStars>(l => l.Levels.ToList().ForEach(o => Hidden(o)), 3);
-        var stars2 = Host.Place<CheckStars2>(l => l.Levels.ToList().ForEach(o => Hidden(o)), 3);
+        var random = Host.Place<LevelSelectionRandomly>(l => HideAll(l.Levels), 9);
+        var stars = Host.Place<CheckStars>(l => HideAll(l.Levels), 3);
+        var stars2 = Host.Place<CheckStars2>(l => HideAll(l.Levels), 3);
         var bus = Host.Place<Level15BusPosition>();
         Host.Frame();
         Assert.All(new[] { random.Levels, stars.Levels, stars2.Levels }, l => Assert.Single(l, o => o.activeSelf));

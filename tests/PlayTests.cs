@@ -56,7 +56,7 @@ public class PlayTests : Scene
         {
             a.enabled = false;
             Hidden(a.LC);
-            a.Army.ToList().ForEach(o => Hidden(o));
+            HideAll(a.Army);
         }, 25);
         var door = Host.Place<DoorOpen>(d =>
         {
@@ -88,7 +88,7 @@ public class PlayTests : Scene
         {
             var seat = Host.Place(System.Type.GetType("Army" + n + ", Game"));
             var seats = (GameObject[])seat.GetType().GetField("Bus" + n + "_DummyArmy").GetValue(seat);
-            seats.ToList().ForEach(o => Hidden(o));
+            HideAll(seats);
             Host.Touch(seat.gameObject, "OnTriggerEnter", Tagged("Player"));
             Assert.False(seats[0].activeSelf);
             Host.Touch(seat.gameObject, "OnTriggerEnter", Tagged("Army" + n));
@@ -152,7 +152,7 @@ public class PlayTests : Scene
         {
             With<Rigidbody>(p.Bus);
             p.P_BoxColliders.ToList().ForEach(c => With<BoxCollider>(c));
-            p.C_Stars.Append(p.LevelComplete).ToList().ForEach(o => Hidden(o));
+            HideAll(p.C_Stars.Append(p.LevelComplete));
         }, 2);
         park.Park_2();
         Assert.True(park.Bus.GetComponent<Rigidbody>().isKinematic && park.Parking_Pannel.activeSelf);

@@ -20,6 +20,12 @@ public abstract class Scene
         return go;
     }
 
+    protected static void HideAll(System.Collections.Generic.IEnumerable<GameObject> objects)
+    {
+        foreach (var go in objects)
+            go.SetActive(false);
+    }
+
     protected static int Shown(GameObject[] objects) => Array.FindIndex(objects, o => o.activeSelf);
 
     protected static GameObject Field(object target, string name) => (GameObject)target.GetType().GetField(name).GetValue(target);

@@ -11,7 +11,7 @@ public class WorldTests : Scene
     [Fact]
     public void BannersRotateEveryFiveSecondsOverGamesNotInstalled()
     {
-        var ads = Host.Place<ADSBanner>(a => new[] { a.ADS1, a.ADS1_B, a.ADS2, a.ADS2_B }.ToList().ForEach(o => Hidden(o)));
+        var ads = Host.Place<ADSBanner>(a => HideAll(new[] { a.ADS1, a.ADS1_B, a.ADS2, a.ADS2_B }));
         bool First() => ads.ADS1.activeSelf && ads.ADS1_B.activeSelf && !ads.ADS2.activeSelf && !ads.ADS2_B.activeSelf;
         bool Second() => !ads.ADS1.activeSelf && !ads.ADS1_B.activeSelf && ads.ADS2.activeSelf && ads.ADS2_B.activeSelf;
         StreamVideo.Check = false;
@@ -136,7 +136,7 @@ public class WorldTests : Scene
         var intro = Host.Place<StartCamera>(s =>
         {
             With<Rigidbody>(s.Bus).isKinematic = true;
-            new[] { s.BW, s.Description_Pannel1, s.StartCamera2, s.ControlPannels }.ToList().ForEach(o => Hidden(o));
+            HideAll(new[] { s.BW, s.Description_Pannel1, s.StartCamera2, s.ControlPannels });
         });
         Host.Run(10.05f);
         Assert.True(intro.BW.activeSelf && intro.StartCamera1.activeSelf);
@@ -191,7 +191,7 @@ public class WorldTests : Scene
         {
             With<Rigidbody>(m.Bus);
             With<RCC_CarControllerV3>(m.Bus);
-            new[] { m.BusGlass, m.GameOver, m.Blast, m.Effect }.ToList().ForEach(o => Hidden(o));
+            HideAll(new[] { m.BusGlass, m.GameOver, m.Blast, m.Effect });
         });
         Host.Touch(mine.gameObject, "OnTriggerEnter", Tagged("Player"));
         Assert.True(mine.Blast.activeSelf && mine.Effect.activeSelf && !mine.Front.activeSelf && !mine.Mines.activeSelf);
@@ -214,7 +214,7 @@ public class WorldTests : Scene
         {
             With<AudioSource>(h.HideObjects[0]).enabled = false;
             With<MeshRenderer>(h.HideObjects[0]);
-            new[] { h.Missile_Effect, h.Effect1, h.Effect2 }.ToList().ForEach(o => Hidden(o));
+            HideAll(new[] { h.Missile_Effect, h.Effect1, h.Effect2 });
         });
         Host.Touch(heli.gameObject, "OnTriggerEnter", Tagged("Player"));
         Assert.False(heli.HideObjects[0].GetComponent<AudioSource>().enabled);
