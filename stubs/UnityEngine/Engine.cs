@@ -13,22 +13,19 @@ namespace UnityEngine
 
         public static float unscaledDeltaTime { get; private set; }
 
-        public static float time { get; private set; }
-
         public static int frameCount { get; private set; }
 
-        internal static void Advance(float delta, float unscaled, float at)
+        internal static void Advance(float delta, float unscaled)
         {
             deltaTime = delta;
             unscaledDeltaTime = unscaled;
-            time = at;
             frameCount++;
         }
 
         internal static void Reset()
         {
             timeScale = 1;
-            deltaTime = unscaledDeltaTime = time = 0;
+            deltaTime = unscaledDeltaTime = 0;
             frameCount = 0;
         }
     }

@@ -98,7 +98,7 @@ namespace UnityEngine
         {
             long step = (long)Math.Round(FrameLength * 1e6 * Time.timeScale);
             now += step;
-            Time.Advance(step / 1e6f, FrameLength, now / 1e6f);
+            Time.Advance(step / 1e6f, FrameLength);
             var scripts = Scripts();
             foreach (var mb in scripts)
                 if (Runs(mb) && !mb.started)

@@ -29,8 +29,6 @@ namespace UnityEngine
         public override bool Equals(object other) => ReferenceEquals(this, other);
 
         public override int GetHashCode() => base.GetHashCode();
-
-        public override string ToString() => name;
     }
 
     public sealed class GameObject : Object
@@ -43,8 +41,6 @@ namespace UnityEngine
         public Transform transform { get; }
 
         public GameObject gameObject => this;
-
-        public GameObject() : this("New Game Object") { }
 
         public GameObject(string name)
         {
