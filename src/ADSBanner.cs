@@ -36,11 +36,11 @@ public class ADSBanner : MonoBehaviour
     public bool CheckAppInstallation(string bundleId)
     {
         bool isInstalled = false;
-        AndroidJavaClass unityPlayer = new AndroidJavaClass("com.unity3d.player.UnityPlayer");
-        AndroidJavaObject currentActivity =
+        using AndroidJavaClass unityPlayer = new AndroidJavaClass("com.unity3d.player.UnityPlayer");
+        using AndroidJavaObject currentActivity =
             unityPlayer.GetStatic<AndroidJavaObject>("currentActivity");
 
-        AndroidJavaObject packageManager =
+        using AndroidJavaObject packageManager =
             currentActivity.Call<AndroidJavaObject>("getPackageManager");
         AndroidJavaObject launchIntent = null;
 
@@ -55,6 +55,7 @@ public class ADSBanner : MonoBehaviour
             else
             {
                 isInstalled = true;
+                launchIntent.Dispose();
             }
         }
         catch (System.Exception)

@@ -50,7 +50,7 @@ public class CarSelectionPlayerPref : MonoBehaviour {
 			D [2].SetActive (false);
 			D [3].SetActive (false);
 			D [4].SetActive (false);
-			// Tyres[0] is never toggled, so it keeps its scene state for every car.
+			Tyres [0].SetActive (true);
 			Tyres [1].SetActive (false);
 			Tyres [2].SetActive (false);
 			Tyres [3].SetActive (false);
@@ -83,6 +83,7 @@ public class CarSelectionPlayerPref : MonoBehaviour {
 			D [2].SetActive (false);
 			D [3].SetActive (false);
 			D [4].SetActive (false);
+			Tyres [0].SetActive (false);
 			Tyres [1].SetActive (true);
 			Tyres [2].SetActive (false);
 			Tyres [3].SetActive (false);
@@ -115,6 +116,7 @@ public class CarSelectionPlayerPref : MonoBehaviour {
 			D [2].SetActive (true);
 			D [3].SetActive (false);
 			D [4].SetActive (false);
+			Tyres [0].SetActive (false);
 			Tyres [1].SetActive (false);
 			Tyres [2].SetActive (true);
 			Tyres [3].SetActive (false);
@@ -147,6 +149,7 @@ public class CarSelectionPlayerPref : MonoBehaviour {
 			D [2].SetActive (false);
 			D [3].SetActive (true);
 			D [4].SetActive (false);
+			Tyres [0].SetActive (false);
 			Tyres [1].SetActive (false);
 			Tyres [2].SetActive (false);
 			Tyres [3].SetActive (true);
@@ -179,6 +182,7 @@ public class CarSelectionPlayerPref : MonoBehaviour {
 			D [2].SetActive (false);
 			D [3].SetActive (false);
 			D [4].SetActive (true);
+			Tyres [0].SetActive (false);
 			Tyres [1].SetActive (false);
 			Tyres [2].SetActive (false);
 			Tyres [3].SetActive (false);

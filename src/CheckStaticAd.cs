@@ -13,11 +13,11 @@ public class CheckStaticAd : MonoBehaviour
     public bool CheckAppInstallation(string bundleId)
     {
         bool isInstalled = false;
-        AndroidJavaClass unityPlayer = new AndroidJavaClass("com.unity3d.player.UnityPlayer");
-        AndroidJavaObject currentActivity =
+        using AndroidJavaClass unityPlayer = new AndroidJavaClass("com.unity3d.player.UnityPlayer");
+        using AndroidJavaObject currentActivity =
             unityPlayer.GetStatic<AndroidJavaObject>("currentActivity");
 
-        AndroidJavaObject packageManager =
+        using AndroidJavaObject packageManager =
             currentActivity.Call<AndroidJavaObject>("getPackageManager");
         AndroidJavaObject launchIntent = null;
 
@@ -32,6 +32,7 @@ public class CheckStaticAd : MonoBehaviour
             else
             {
                 isInstalled = true;
+                launchIntent.Dispose();
             }
         }
         catch (System.Exception)

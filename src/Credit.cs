@@ -70,7 +70,7 @@ public class Credit : MonoBehaviour {
 				Timer.SetActive (true);
 
 				// Counts down from 1:59. For example, after 0 min 45 s it shows "1:14".
-				RTime.text = (1 - Differ.Minutes).ToString () + ":" + (59 - Differ.Seconds).ToString ();
+				RTime.text = (1 - Differ.Minutes).ToString () + ":" + (59 - Differ.Seconds).ToString ("D2");
 
 			}
 

@@ -56,9 +56,9 @@ public class GameTime : MonoBehaviour
     {
         bool isAppInstalled = false;
 
-        AndroidJavaClass up = new AndroidJavaClass("com.unity3d.player.UnityPlayer");
-        AndroidJavaObject ca = up.GetStatic<AndroidJavaObject>("currentActivity");
-        AndroidJavaObject packageManager = ca.Call<AndroidJavaObject>("getPackageManager");
+        using AndroidJavaClass up = new AndroidJavaClass("com.unity3d.player.UnityPlayer");
+        using AndroidJavaObject ca = up.GetStatic<AndroidJavaObject>("currentActivity");
+        using AndroidJavaObject packageManager = ca.Call<AndroidJavaObject>("getPackageManager");
 
         AndroidJavaObject launchIntent = null;
         try
@@ -73,6 +73,7 @@ public class GameTime : MonoBehaviour
             else
             {
                 isAppInstalled = true;
+                launchIntent.Dispose();
             }
         }
         catch (Exception ex)
@@ -114,8 +115,8 @@ public class GameTime : MonoBehaviour
     }
     string formateTime()
     {
-        int getMinutes = Seconds / 60;
-        int getSeconds = Seconds % 60;
+        int getMinutes = Math.Max(Seconds, 0) / 60;
+        int getSeconds = Math.Max(Seconds, 0) % 60;
 
         return getMinutes.ToString("D2") + ":" + getSeconds.ToString("D2");
     }

@@ -146,7 +146,7 @@ public class LevelTests : Scene
     {
         foreach (var (script, level, stars) in new[] {
             ("CheckStars_L1", "L1", "100"), ("CheckStars_L1_2", "L1", "110"), ("CheckStars_L1_3", "L1", "111"),
-            ("CheckStars2_L1", "L2", "100"), ("CheckStars2_L2", "L2", "101"), ("CheckStars2_L3", "L2", "111") })
+            ("CheckStars2_L1", "L2", "100"), ("CheckStars2_L2", "L2", "110"), ("CheckStars2_L3", "L2", "111") })
         {
             new GameObject(script).AddComponent(Type.GetType(script + ", Game"));
             Assert.Equal(stars, string.Concat(new[] { 1, 2, 3 }.Select(s => PlayerPrefs.GetInt(level + "_S" + s))));

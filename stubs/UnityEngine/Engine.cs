@@ -142,11 +142,13 @@ namespace UnityEngine
     /// The device's Java bridge: only the package check is answered, from the host's list of
     /// installed apps. Any other class, field or method throws.
     /// </summary>
-    public class AndroidJavaObject
+    public class AndroidJavaObject : IDisposable
     {
         readonly string kind;
 
         internal AndroidJavaObject(string kind, bool _) => this.kind = kind;
+
+        public void Dispose() { }
 
         public T GetStatic<T>(string field) where T : AndroidJavaObject
         {
