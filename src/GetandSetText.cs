@@ -23,7 +23,7 @@ public class GetandSetText : MonoBehaviour
         AudioSource.PlayClipAtPoint(Click, transform.position);
         DriverNamePannel.SetActive(false);
         // The name is saved first and then read back, so the label always matches what is stored.
-        PlayerPrefs.SetString("ShowName", DriverName.text.ToString());
+        PlayerPrefs.SetString("ShowName", DriverName.text);
       ShowName.text = PlayerPrefs.GetString("ShowName");
     }
     /// <summary>

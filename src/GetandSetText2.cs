@@ -23,7 +23,7 @@ public class GetandSetText2 : MonoBehaviour
         DriverNamePannel.SetActive(false);
         // First1 persists, so later sessions go straight to the second view.
         PlayerPrefs.SetInt("First1", 1);
-        PlayerPrefs.SetString("ShowName", DriverName.text.ToString());
+        PlayerPrefs.SetString("ShowName", DriverName.text);
         ShowName.text = PlayerPrefs.GetString("ShowName");
     }
 

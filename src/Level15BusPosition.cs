@@ -10,7 +10,7 @@ public class Level15BusPosition : MonoBehaviour
 
     {
         // Fixed world position, with a yaw of 90 so the bus faces world +X.
-        Bus.transform.position = new Vector3(1512,2697.03f,-954.64f);
+        Bus.position = new Vector3(1512,2697.03f,-954.64f);
         Bus.localEulerAngles = new Vector3(0,90,0);
 
     }

@@ -16,7 +16,7 @@ public class Score : MonoBehaviour {
 	void Update () {
 
         // Display diamond Count
-        Score_Check.text = string.Empty + PlayerPrefs.GetInt("Diamond"); 
+        Score_Check.text = PlayerPrefs.GetInt("Diamond").ToString(); 
 
     }
 
