@@ -6,13 +6,13 @@ using UnityEngine;
 public class CheckStars2 : MonoBehaviour {
 
 	public GameObject[] Levels;
-	int Stars;
+	int index;
 
 	void Start () {
 
-		Stars = Random.Range (0, 3);
+		index = Random.Range (0, 3);
 
-		Levels [Stars].SetActive (true);
+		Levels [index].SetActive (true);
 	
 	}
 

@@ -56,9 +56,9 @@ public class GameTime : MonoBehaviour
     {
         bool isAppInstalled = false;
 
-        using AndroidJavaClass up = new AndroidJavaClass("com.unity3d.player.UnityPlayer");
-        using AndroidJavaObject ca = up.GetStatic<AndroidJavaObject>("currentActivity");
-        using AndroidJavaObject packageManager = ca.Call<AndroidJavaObject>("getPackageManager");
+        using AndroidJavaClass unityPlayer = new AndroidJavaClass("com.unity3d.player.UnityPlayer");
+        using AndroidJavaObject currentActivity = unityPlayer.GetStatic<AndroidJavaObject>("currentActivity");
+        using AndroidJavaObject packageManager = currentActivity.Call<AndroidJavaObject>("getPackageManager");
 
         AndroidJavaObject launchIntent = null;
         try

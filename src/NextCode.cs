@@ -22,8 +22,8 @@ public class NextCode : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        // Runs once per enable of this component, so each time the screen appears 120 Diamond is
-        // added to the saved total.
+        // Runs on the first frame only, since Start raises bonus once per component, so 120 Diamond
+        // is added to the saved total once.
         if (bonus)
         {
             // Pauses all audio while the screen is up; every N method unpauses it before loading.

@@ -1,24 +1,24 @@
 using UnityEngine;
 
 /// <summary>
-/// Adds 85 Diamond once on its first frame each time it is enabled.
+/// Adds 85 Diamond once, on its first frame; re-enabling pays nothing, as Start runs once.
 /// </summary>
 public class Point1 : MonoBehaviour
 {
-    bool Diamond;
+    bool bonus;
     void Start()
     {
-        Diamond = true;
+        bonus = true;
 
     }
     void Update()
     {
 
-        if (Diamond)
+        if (bonus)
         {
           
             PlayerPrefs.SetInt("Diamond", PlayerPrefs.GetInt("Diamond") + 85);
-            Diamond = false;
+            bonus = false;
         }
     }
 

@@ -1,24 +1,24 @@
 using UnityEngine;
 
 /// <summary>
-/// Adds 110 Diamond once on its first frame each time it is enabled.
+/// Adds 110 Diamond once, on its first frame; re-enabling pays nothing, as Start runs once.
 /// </summary>
 public class Point3 : MonoBehaviour
 {
-    bool Diamond;
+    bool bonus;
     void Start()
     {
-        Diamond = true;
+        bonus = true;
 
     }
     void Update()
     {
 
-        if (Diamond)
+        if (bonus)
         {
            
             PlayerPrefs.SetInt("Diamond", PlayerPrefs.GetInt("Diamond") + 110);
-            Diamond = false;
+            bonus = false;
         }
     }
 }
