@@ -115,8 +115,9 @@ public class GameTime : MonoBehaviour
     }
     string formateTime()
     {
-        int getMinutes = Math.Max(Seconds, 0) / 60;
-        int getSeconds = Math.Max(Seconds, 0) % 60;
+        int shown = Math.Max(Seconds, 0);
+        int getMinutes = shown / 60;
+        int getSeconds = shown % 60;
 
         return getMinutes.ToString("D2") + ":" + getSeconds.ToString("D2");
     }
