@@ -271,8 +271,11 @@ namespace UnityEngine
             }
         }
 
+        /// <summary>The scaled-time moment, in microseconds, that lies the given seconds ahead.</summary>
+        static long After(float seconds) => now + (long)Math.Round(seconds * 1e6);
+
         internal static void AddInvoke(MonoBehaviour mb, string method, float seconds) =>
-            invokes.Add((mb, method, now + (long)Math.Round(seconds * 1e6), order++));
+            invokes.Add((mb, method, After(seconds), order++));
 
         static void RunInvokes()
         {
@@ -300,7 +303,7 @@ namespace UnityEngine
             if (!r.body.MoveNext())
                 return false;
             r.frame = Time.frameCount;
-            r.resumeAt = r.body.Current is WaitForSeconds w ? now + (long)Math.Round(w.seconds * 1e6) : -1;
+            r.resumeAt = r.body.Current is WaitForSeconds w ? After(w.seconds) : -1;
             return true;
         }
 
@@ -319,7 +322,7 @@ namespace UnityEngine
         internal static void Destroy(Object obj, float delay)
         {
             if (!ReferenceEquals(obj, null))
-                doomed.Add((obj, now + (long)Math.Round(delay * 1e6)));
+                doomed.Add((obj, After(delay)));
         }
 
         static void DestroyNow(Object obj)
